@@ -1,0 +1,21 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class testingpass : MonoBehaviour {
+
+    /// <summary>
+    /// Static, so it survives scene loads; set it before this scene starts.
+    /// </summary>
+    public static string mystring;
+    // Use this for initialization
+    void Start () {
+        Debug.Log(mystring);
+        GameObject.Find("mylink").GetComponent<Text>().text = mystring;
+   	}
+	
+	// Update is called once per frame
+	void Update () {
+
+    }
+
+}
