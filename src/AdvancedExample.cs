@@ -92,6 +92,7 @@ public class AdvancedExample : MonoBehaviour {
         // mystring is static so the link survives the scene change to "Ytube_SE", where it is
         // read.
         mystring = YouTube.GetHighestQuality(ID[i]);
+        testingpass.mystring = mystring;
         
         // PlayVideo uses the i set by the last ChooseVideo call.
         Application.LoadLevel("Ytube_SE");
