@@ -100,16 +100,16 @@ public static class Example
                 if (c is RawImage image && image.texture != null) shown.Add(go.name + ": texture " + image.texture.name);
                 if (c is MonoBehaviour)
                     foreach (FieldInfo f in c.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static | BindingFlags.DeclaredOnly))
-                        shown.Add(c.GetType().Name + "." + f.Name + " = " + Text(f.GetValue(c)));
+                        shown.Add(c.GetType().Name + "." + f.Name + " = " + Describe(f.GetValue(c)));
             }
         if (Application.openedURL != null) shown.Add("OpenURL: " + Application.openedURL);
         if (Application.quitRequested) shown.Add("Quit");
         return string.Join("\n", shown);
     }
 
-    static string Text(object value)
+    static string Describe(object value)
     {
-        if (value is Array array) return "[" + string.Join(", ", array.Cast<object>().Select(Text)) + "]";
+        if (value is Array array) return "[" + string.Join(", ", array.Cast<object>().Select(Describe)) + "]";
         return value is UnityEngine.Object o ? o.name : Convert.ToString(value);
     }
 
