@@ -48,6 +48,7 @@ public class sendmail : MonoBehaviour
         {
             Debug.Log("WWW Error: " + www.error);
         }
+        www.Dispose();
     }
 
    

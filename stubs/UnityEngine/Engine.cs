@@ -98,7 +98,7 @@ namespace UnityEngine
         public void AddField(string fieldName, string value) { fields[fieldName] = value; }
     }
 
-    public class WWW
+    public class WWW : IDisposable
     {
         // The setting SERVICES_URL points every address at the stand-in server: its scheme, host
         // and port replace the address's own.
@@ -130,5 +130,7 @@ namespace UnityEngine
         public string data { get { return text; } }
         // The texture is named by the address it was loaded from.
         public Texture2D texture { get { return error == null ? new Texture2D { name = url } : null; } }
+        // Releases the reply's buffer.
+        public void Dispose() { bytes = null; }
     }
 }
