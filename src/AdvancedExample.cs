@@ -15,7 +15,7 @@ public class AdvancedExample : MonoBehaviour {
 	private Texture2D SingleThumb;
 	private int count;
 	private string searchterm;
-	private int i;
+	private int chosen;
     private string orderby = "relevance";
 
     //Do a simple search on YouTube with a predefinde match count
@@ -71,15 +71,15 @@ public class AdvancedExample : MonoBehaviour {
 
 	public void ChooseVideo(Transform Video){
 		
-		i = 0;
-		// A slot name that does not parse leaves i at 0, so the first result is shown.
-		int.TryParse (Video.name, out i );
-        Debug.Log(i);
-		GameObject.Find ("Details").transform.FindChild ("ThumbNail").GetComponent<RawImage>().texture = YouTube.GetSingleThumb (ThumbLinks [i]);
-		GameObject.Find ("Details").transform.FindChild ("Title").GetComponent<Text>().text = Title[i];
-		GameObject.Find ("Details").transform.FindChild ("Description").GetComponent<Text>().text = Descript[i];
+		chosen = 0;
+		// A slot name that does not parse leaves chosen at 0, so the first result is shown.
+		int.TryParse (Video.name, out chosen );
+        Debug.Log(chosen);
+		GameObject.Find ("Details").transform.FindChild ("ThumbNail").GetComponent<RawImage>().texture = YouTube.GetSingleThumb (ThumbLinks [chosen]);
+		GameObject.Find ("Details").transform.FindChild ("Title").GetComponent<Text>().text = Title[chosen];
+		GameObject.Find ("Details").transform.FindChild ("Description").GetComponent<Text>().text = Descript[chosen];
 		// The duration costs a separate request per chosen video, keyed by ID and ApiKey.
-		GameObject.Find ("Details").transform.FindChild ("DurationTime").GetComponent<Text>().text = YouTube.GetDuration (ID [i], ApiKey);
+		GameObject.Find ("Details").transform.FindChild ("DurationTime").GetComponent<Text>().text = YouTube.GetDuration (ID [chosen], ApiKey);
 
 		GameObject.Find("Videos").GetComponent<Canvas>().enabled = false;
 		GameObject.Find("Menu").GetComponent<Canvas> ().enabled = false;
@@ -91,10 +91,10 @@ public class AdvancedExample : MonoBehaviour {
 	public void PlayVideo(){
         // mystring is static so the link survives the scene change to "Ytube_SE", where it is
         // read.
-        mystring = YouTube.GetHighestQuality(ID[i]);
+        mystring = YouTube.GetHighestQuality(ID[chosen]);
         testingpass.mystring = mystring;
         
-        // PlayVideo uses the i set by the last ChooseVideo call.
+        // PlayVideo uses the result picked by the last ChooseVideo call.
         Application.LoadLevel("Ytube_SE");
 
 	}
