@@ -6,7 +6,7 @@ using UnityEngine.UI;
 public class AdvancedExample : MonoBehaviour {
 
 	public string ApiKey;
-    public static string mystring;
+    public static string videoLink;
     private string[] Title;
     private string[] ID;
     private string[] ThumbLinks;
@@ -89,10 +89,10 @@ public class AdvancedExample : MonoBehaviour {
 	}
 
 	public void PlayVideo(){
-        // mystring is static so the link survives the scene change to "Ytube_SE", where it is
+        // videoLink is static so the link survives the scene change to "Ytube_SE", where it is
         // read.
-        mystring = YouTube.GetHighestQuality(ID[chosen]);
-        testingpass.mystring = mystring;
+        videoLink = YouTube.GetHighestQuality(ID[chosen]);
+        testingpass.videoLink = videoLink;
         
         // PlayVideo uses the result picked by the last ChooseVideo call.
         Application.LoadLevel("Ytube_SE");
@@ -100,6 +100,6 @@ public class AdvancedExample : MonoBehaviour {
 	}
     public void DisplayDebugMine()
     {
-        GameObject.Find("mylink").GetComponent<Text>().text = AdvancedExample.mystring;
+        GameObject.Find("mylink").GetComponent<Text>().text = AdvancedExample.videoLink;
     }
 }

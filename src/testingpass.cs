@@ -6,11 +6,11 @@ public class testingpass : MonoBehaviour {
     /// <summary>
     /// Static, so it survives scene loads; set it before this scene starts.
     /// </summary>
-    public static string mystring;
+    public static string videoLink;
     // Use this for initialization
     void Start () {
-        Debug.Log(mystring);
-        GameObject.Find("mylink").GetComponent<Text>().text = mystring;
+        Debug.Log(videoLink);
+        GameObject.Find("mylink").GetComponent<Text>().text = videoLink;
    	}
 	
 	// Update is called once per frame
